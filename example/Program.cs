@@ -116,6 +116,7 @@ public static class Program
                 if (words.Length != 5 || (words[2] != "white" && words[2] != "black"))
                     throw new ArgumentException("place takes King|Knight white|black x y");
                 scene.Place(words[1], words[2] == "white", int.Parse(words[3]), int.Parse(words[4]));
+                Console.WriteLine($"  {words[1]} {words[2]} on ({words[3]}, {words[4]})");
                 return;
             case "moves":
                 if (words.Length != 3)
