@@ -227,8 +227,8 @@ public class GameMenu : MonoBehaviour
     }
 
     /// <summary>
-    /// Hides aboutMenu where MainMenu hides about; the two fields may point at different objects,
-    /// so one of them can stay open.
+    /// Hides about, ahui and erdene, as MainMenu does, so returning from a help screen leaves none
+    /// of them open over the resume menu.
     /// </summary>
     public void ResumeMenu(bool clicked)
     {
@@ -240,7 +240,7 @@ public class GameMenu : MonoBehaviour
         optionMenuSlider.gameObject.SetActive(false);
         optionMenuButton.gameObject.SetActive(false);
         mainMenu.gameObject.SetActive(false);
-        aboutMenu.gameObject.SetActive(false);
+        about.gameObject.SetActive(false);
         ahui.gameObject.SetActive(false);
         erdene.gameObject.SetActive(false);
     }

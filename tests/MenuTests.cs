@@ -69,6 +69,9 @@ public class MenuTests
             foreach (FieldInfo button in buttons.Where(f => f.Name.EndsWith("ResumeMenu")))
                 Assert.Equal(fromResume, On((Transform)button.GetValue(menu)));
         }
+        // Opened from the resume menu, the back button leads there, which closes the panel.
+        menu.ResumeMenu(true);
+        Assert.False(On(Field(help)));
     }
 
     Transform Field(string name) => (Transform)typeof(GameMenu).GetField(name).GetValue(menu);
