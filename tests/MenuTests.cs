@@ -14,6 +14,8 @@ public class MenuTests
 
     static bool On(Component c) => c.gameObject.activeSelf;
 
+    Transform Field(string name) => (Transform)typeof(GameMenu).GetField(name).GetValue(menu);
+
     static Touch Finger(float x, float y, float dx, float dy)
     {
         return new Touch { position = new Vector2(x, y), deltaPosition = new Vector2(dx, dy) };
@@ -73,8 +75,6 @@ public class MenuTests
         menu.ResumeMenu(true);
         Assert.False(On(Field(help)));
     }
-
-    Transform Field(string name) => (Transform)typeof(GameMenu).GetField(name).GetValue(menu);
 
     [Fact]
     public void SoundButtonsSwap()
