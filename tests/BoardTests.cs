@@ -18,18 +18,6 @@ public class BoardTests
     }
 
     [Fact]
-    public void KingIsBlockedByItsOwnColourAndTakesTheOther()
-    {
-        Chessman king = scene.Place("King", true, 3, 3);
-        scene.Place("Knight", true, 3, 4);
-        scene.Place("Knight", false, 2, 2);
-        bool[,] moves = king.PossibleMove();
-        Assert.False(moves[3, 4]);
-        Assert.True(moves[2, 2]);
-        Assert.Equal(7, Count(moves));
-    }
-
-    [Fact]
     public void KnightJumpsInAnLWithinTheBoard()
     {
         Assert.Equal(8, Count(scene.Place("Knight", false, 4, 4).PossibleMove()));
@@ -38,15 +26,17 @@ public class BoardTests
         Assert.True(corner[1, 2] && corner[2, 1]);
     }
 
-    [Fact]
-    public void KnightIsBlockedByItsOwnColourAndTakesTheOther()
+    [Theory]
+    [InlineData("King", 4, 5, 3, 3)]
+    [InlineData("Knight", 5, 6, 2, 3)]
+    public void PieceIsBlockedByItsOwnColourAndTakesTheOther(string piece, int ownX, int ownY, int otherX, int otherY)
     {
-        Chessman knight = scene.Place("Knight", false, 4, 4);
-        scene.Place("King", false, 5, 6);
-        scene.Place("King", true, 2, 3);
-        bool[,] moves = knight.PossibleMove();
-        Assert.False(moves[5, 6]);
-        Assert.True(moves[2, 3]);
+        Chessman chessman = scene.Place(piece, true, 4, 4);
+        scene.Place(piece, true, ownX, ownY);
+        scene.Place(piece, false, otherX, otherY);
+        bool[,] moves = chessman.PossibleMove();
+        Assert.False(moves[ownX, ownY]);
+        Assert.True(moves[otherX, otherY]);
         Assert.Equal(7, Count(moves));
     }
 }
