@@ -89,19 +89,20 @@ public class MenuTests
     public void TopDownViewStopsThePinchAndTheAngledViewBringsItBack()
     {
         menu.StartGame();
+        Transform pose = menu.cameraSide.transform;
         Touch[] spread = { Finger(0, 0, 0, 0), Finger(10, 0, 5, 0) };
 
         menu.cam_2d(true);
-        Assert.Equal((4f, 11f, 4f), (menu.cameraSide.transform.position.x, menu.cameraSide.transform.position.y, menu.cameraSide.transform.position.z));
-        Assert.Equal(90f, menu.cameraSide.transform.rotation.eulerAngles.x);
+        Assert.Equal((4f, 11f, 4f), (pose.position.x, pose.position.y, pose.position.z));
+        Assert.Equal(90f, pose.rotation.eulerAngles.x);
         Assert.False(menu.cameraSide.GetComponent<ModelPinchZoom>().enabled);
         Shows(new Component[] { menu.cam3d }, new Component[] { menu.cam2d });
         scene.Frame(spread);
         Assert.Equal(60f, menu.cameraSide.fieldOfView);
 
         menu.cam_3d(true);
-        Assert.Equal((4.03f, 8.37f, -3.98f), (menu.cameraSide.transform.position.x, menu.cameraSide.transform.position.y, menu.cameraSide.transform.position.z));
-        Assert.Equal(50f, menu.cameraSide.transform.rotation.eulerAngles.x);
+        Assert.Equal((4.03f, 8.37f, -3.98f), (pose.position.x, pose.position.y, pose.position.z));
+        Assert.Equal(50f, pose.rotation.eulerAngles.x);
         Assert.True(menu.cameraSide.GetComponent<ModelPinchZoom>().enabled);
         Shows(new Component[] { menu.cam2d }, new Component[] { menu.cam3d });
         scene.Frame(spread);
