@@ -227,8 +227,8 @@ public class GameMenu : MonoBehaviour
     }
 
     /// <summary>
-    /// Hides about, ahui and erdene, as MainMenu does, so returning from a help screen leaves none
-    /// of them open over the resume menu.
+    /// Hides about, ahui and erdene, as MainMenu does, and resumeOption, so returning from a help
+    /// or option screen leaves none of them open over the resume menu.
     /// </summary>
     public void ResumeMenu(bool clicked)
     {
@@ -239,6 +239,7 @@ public class GameMenu : MonoBehaviour
         resumeMenu.gameObject.SetActive(true);
         optionMenuSlider.gameObject.SetActive(false);
         optionMenuButton.gameObject.SetActive(false);
+        resumeOption.gameObject.SetActive(false);
         mainMenu.gameObject.SetActive(false);
         about.gameObject.SetActive(false);
         ahui.gameObject.SetActive(false);

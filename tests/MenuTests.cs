@@ -48,6 +48,9 @@ public class MenuTests
         Assert.Equal(new[] { true, false, false }, Variants());
         menu.ResumeOptionMenu(true);
         Assert.Equal(new[] { false, true, false }, Variants());
+        // Its back button leads to the resume menu, which leaves no variant behind.
+        menu.ResumeMenu(true);
+        Assert.Equal(new[] { false, false, false }, Variants());
         menu.SetupOptionMenu(true);
         Assert.Equal(new[] { false, false, true }, Variants());
         Assert.True(On(menu.optionMenuSlider));
