@@ -154,9 +154,9 @@ public class GameMenu : MonoBehaviour
         // is also toggled by this view switch.
         MonoBehaviour[] scripts = cameraSide.GetComponents<MonoBehaviour>();
 
-        foreach (MonoBehaviour i in scripts)
+        foreach (MonoBehaviour script in scripts)
         {
-            i.enabled = true;
+            script.enabled = true;
         }
 
         // Fixed pose; any zoom or movement done earlier in this view is discarded on each switch.
@@ -175,9 +175,9 @@ public class GameMenu : MonoBehaviour
     {
         MonoBehaviour[] scripts = cameraSide.GetComponents<MonoBehaviour>();
 
-        foreach (MonoBehaviour i in scripts)
+        foreach (MonoBehaviour script in scripts)
         {
-            i.enabled = false;
+            script.enabled = false;
         }
 
         // X 4 with a 90 degree pitch puts the camera over the board centre, which matters only if
