@@ -277,8 +277,8 @@ public class GameMenu : MonoBehaviour
         optionMenuSlider.gameObject.SetActive(false);
         optionMenuButton.gameObject.SetActive(false);
         mainMenu.gameObject.SetActive(false);
-        // gameCanvas is enabled last here but first in StartGame; the order has no effect because
-        // SetActive only takes effect for the frame's rendering.
+        // gameCanvas is enabled last here but first in StartGame; the order does not change which
+        // objects end up active.
         gameCanvas.gameObject.SetActive(true);
     }
 
